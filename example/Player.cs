@@ -12,10 +12,11 @@ KinectSensor.Frames = args.Length == 0 ? null : args.Select(a => new Frame
 {
     BodyFrameSource = a == "-" ? null : new BodyFrameSource { Bodies = Enumerable.Repeat(new Body(), int.Parse(a)).ToList() }
 }).GetEnumerator();
+var update = typeof(FemtoSensor).GetMethod("Update", flags);
 sensor.OpenSensor();
 foreach (var a in args)
 {
-    typeof(FemtoSensor).GetMethod("Update", flags).Invoke(sensor, null);
+    update.Invoke(sensor, null);
 }
 Debug.Log("Open: " + sensor.IsSensorOpen());
 sensor.CloseSensor();
